@@ -188,7 +188,13 @@ namespace isotowbfs
                 psi.RedirectStandardInput = false;  //Do not redirect the standard input of the sub-command 
                 psi.RedirectStandardError = true;   //Redirect the error output of the sub-command
                 exeProcess = Process.Start(psi);
-                exeProcess.PriorityClass = ProcessPriorityClass.High;
+                // A converter that has already ended (e.g. on input that is no Wii image) has no
+                // priority to raise; its run is judged below like any other.
+                try
+                {
+                    exeProcess.PriorityClass = ProcessPriorityClass.High;
+                }
+                catch { }
                 StreamReader srOutput = exeProcess.StandardOutput; //To read the standard output of the sub-command. 
                 string strLine = "";
                 int pos = 0;

@@ -7,11 +7,25 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using Xunit.Runner.InProc.SystemConsole;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace isotowbfs.Tests
 {
+    public static class TestProgram
+    {
+        /// <summary>
+        /// Runs the tests as xunit's generated entry point does, but without the watchdog that it
+        /// queues on the thread pool at the end, which Mono 6.8 can crash on while exiting.
+        /// </summary>
+        public static int Main(string[] args)
+        {
+            using (ConsoleRunner runner = new ConsoleRunner(args))
+                return runner.EntryPoint().GetAwaiter().GetResult();
+        }
+    }
+
     /// <summary>
     /// Drives a shown ConvertForm as a user would: clicks its buttons and answers the dialogs
     /// they open, noting each message box as "Caption: text".
@@ -20,6 +34,7 @@ namespace isotowbfs.Tests
     {
         public readonly ConvertForm Form = new ConvertForm();
         public readonly List<string> Messages = new List<string>();
+        /// <summary>Clicks Stop once the running converter has moved the progress bar.</summary>
         public bool StopWhenRunning;
         private readonly Queue<object> answers = new Queue<object>();
         private readonly Timer timer = new Timer { Interval = 50 };
@@ -74,7 +89,7 @@ namespace isotowbfs.Tests
                 return;
             }
             Button stop = Get<Button>("stopButton");
-            if (StopWhenRunning && stop.Enabled) stop.PerformClick();
+            if (StopWhenRunning && stop.Enabled && Get<ProgressBar>("progressBar").Value > 0) stop.PerformClick();
         }
 
         private static IEnumerable<Control> Walk(Control parent)
