@@ -45,6 +45,7 @@ namespace isotowbfs.Tests
             using (FormDriver driver = new FormDriver())
             {
                 driver.Get<ProgressBar>("progressBar").Value = 40;
+                driver.Get<OpenFileDialog>("openFileDialog").InitialDirectory = WiiImage.Folder;
                 driver.Click("isoButton", iso);
 
                 Assert.Equal(iso, driver.Get<TextBox>("isoTextBox").Text);
@@ -59,6 +60,7 @@ namespace isotowbfs.Tests
             string wbfs = Path.Combine(WiiImage.Folder, "saved.wbfs");
             using (FormDriver driver = new FormDriver())
             {
+                driver.Get<SaveFileDialog>("saveFileDialog").InitialDirectory = WiiImage.Folder;
                 driver.Click("wbfsButton", wbfs);
 
                 Assert.Equal(wbfs, driver.Get<TextBox>("wbfsTextBox").Text);
