@@ -27,14 +27,11 @@ namespace isotowbfs.Tests
             Assert.Equal("ISO to WBFS", shown.Text);
             Assert.Equal(new Size(16, 16), shown.Icon.Size);
             Assert.Equal(0, shown.Icon.ToBitmap().GetPixel(8, 8).A);
-            using (FormDriver driver = new FormDriver())
-            {
-                Assert.True(driver.Get<RadioButton>("allRadioButton").Checked);
-                Assert.True(driver.Get<RadioButton>("split0RadioButton").Checked);
-                Assert.False(driver.Get<CheckBox>("copyCheckBox").Checked);
-                Assert.False(driver.Get<Button>("stopButton").Enabled);
-                Assert.True(driver.Get<Button>("convertButton").Enabled);
-            }
+            Assert.True(FormDriver.Get<RadioButton>(shown, "allRadioButton").Checked);
+            Assert.True(FormDriver.Get<RadioButton>(shown, "split0RadioButton").Checked);
+            Assert.False(FormDriver.Get<CheckBox>(shown, "copyCheckBox").Checked);
+            Assert.False(FormDriver.Get<Button>(shown, "stopButton").Enabled);
+            Assert.True(FormDriver.Get<Button>(shown, "convertButton").Enabled);
         }
 
         [Fact]

@@ -48,7 +48,12 @@ namespace isotowbfs.Tests
 
         public T Get<T>(string field)
         {
-            return (T)typeof(ConvertForm).GetField(field, Members).GetValue(Form);
+            return Get<T>(Form, field);
+        }
+
+        public static T Get<T>(ConvertForm form, string field)
+        {
+            return (T)typeof(ConvertForm).GetField(field, Members).GetValue(form);
         }
 
         public object Call(string method, params object[] args)
