@@ -188,6 +188,8 @@ namespace isotowbfs
                 psi.RedirectStandardInput = false;  //Do not redirect the standard input of the sub-command 
                 psi.RedirectStandardError = true;   //Redirect the error output of the sub-command
                 exeProcess = Process.Start(psi);
+                // The error output is drained in the background, so a full pipe cannot stall the converter.
+                exeProcess.BeginErrorReadLine();
                 // A converter that has already ended (e.g. on input that is no Wii image) has no
                 // priority to raise; its run is judged below like any other.
                 try
@@ -214,7 +216,7 @@ namespace isotowbfs
                         strLine = strLine.Substring(0, pos);
                         try
                         {
-                            pos = (int)(double.Parse(strLine));
+                            pos = (int)(double.Parse(strLine, System.Globalization.CultureInfo.InvariantCulture));
                             if (pos >= progressBar.Minimum && pos <= progressBar.Maximum &&
                                 progressBar.Value != pos)
                                 progressBar.Value = pos;
@@ -261,6 +263,16 @@ namespace isotowbfs
             }
             catch (Exception ex)
             {
+                // A run cut short here still has its converter; it is ended like a stopped one.
+                if (exeProcess != null)
+                {
+                    try
+                    {
+                        exeProcess.Kill();
+                    }
+                    catch { }
+                    exeProcess.Close();
+                }
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally

@@ -29,7 +29,7 @@ namespace isotowbfs.Tests
         }
 
         [Fact]
-        public void Convert_ChecksBoxesExistingOutputFailedRunsAndMissingConverter()
+        public void Convert_ChecksBoxesExistingOutputFailedRunsAndMissingOrNoisyConverter()
         {
             string wbfs = Path.Combine(WiiImage.Folder, "checked.wbfs");
             string part = Path.ChangeExtension(wbfs, "wbf1");
@@ -64,12 +64,19 @@ namespace isotowbfs.Tests
                 {
                     iso.Text = WiiImage.Iso;
                     driver.Click("convertButton", DialogResult.Yes, DialogResult.OK);
+                    Assert.False(File.Exists(wbfs));
+                    // A converter whose error output outgrows the pipe still runs to the end.
+                    File.Copy(converter + ".away", converter);
+                    File.WriteAllText(converter, "#!/bin/sh\ntimeout 30 sh -c 'yes warning | head -c 200000' >&2 || exit 1\n" +
+                        "exec \"$0.away\" \"$@\"\n");
+                    driver.Click("convertButton", DialogResult.Yes, DialogResult.OK);
                 }
                 finally
                 {
+                    File.Delete(converter);
                     File.Move(converter + ".away", converter);
                 }
-                Assert.False(File.Exists(wbfs));
+                Assert.True(new FileInfo(wbfs).Length > 200);
                 Assert.True(driver.Get<Button>("convertButton").Enabled);
 
                 string exists = "Confirm: The WBFS file \"checked.wbfs, checked.wbf1\" already exists, do you want to overwrite it?";
@@ -80,7 +87,7 @@ namespace isotowbfs.Tests
                     "Information: Please input a WBFS file name.",
                     exists, exists, start, "Information: Successfully converted.",
                     exists.Replace(", checked.wbf1", ""), start, "Error: Falied to convert.",
-                    start, "Stop: Could not convert." }, driver.Messages);
+                    start, "Stop: Could not convert.", start, "Information: Successfully converted." }, driver.Messages);
             }
         }
 
