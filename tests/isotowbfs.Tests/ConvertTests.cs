@@ -65,7 +65,8 @@ namespace isotowbfs.Tests
                     iso.Text = WiiImage.Iso;
                     driver.Click("convertButton", DialogResult.Yes, DialogResult.OK);
                     Assert.False(File.Exists(wbfs));
-                    // A converter whose error output outgrows the pipe still runs to the end.
+                    // A converter whose error output outgrows the pipe still runs to the end; it is
+                    // copied from the stand-in first so that it keeps its execute permission.
                     File.Copy(converter + ".away", converter);
                     File.WriteAllText(converter, "#!/bin/sh\ntimeout 30 sh -c 'yes warning | head -c 200000' >&2 || exit 1\n" +
                         "exec \"$0.away\" \"$@\"\n");
